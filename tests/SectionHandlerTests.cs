@@ -61,9 +61,7 @@ namespace Shabdik.Tests
         [Fact]
         public void SerializingAnotherTypeThrowsConfigurationException()
         {
-#pragma warning disable CS0618
             Assert.Throws<System.Configuration.ConfigurationException>(() => new CustomSectionHandler().Serialize("not settings"));
-#pragma warning restore CS0618
         }
     }
 }
