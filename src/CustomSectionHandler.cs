@@ -23,7 +23,7 @@ namespace Shabdik
         /// Deserializes from OuterXml, so the section element itself must be the serialized
         /// Configuration root.
         /// </summary>
-        public object Create(object parent, object hmm, XmlNode configSection)
+        public object Create(object parent, object configContext, XmlNode configSection)
         {
             Configuration myClass = null;
             myClass = _xs.Deserialize(new StringReader(configSection.OuterXml)) as Configuration;

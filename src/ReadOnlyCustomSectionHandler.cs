@@ -12,7 +12,7 @@ namespace Shabdik
         private XmlSerializer _xs;
         public ReadOnlyCustomSectionHandler() { _xs = new XmlSerializer(typeof(Configuration)); }
 
-        public object Create(object parent, object hmm, XmlNode configSection)
+        public object Create(object parent, object configContext, XmlNode configSection)
         {
             Configuration myClass = null;
             // Unlike the writable handler this uses InnerXml, so the Configuration element must be
