@@ -25,9 +25,7 @@ namespace Shabdik
         /// </summary>
         public object Create(object parent, object configContext, XmlNode configSection)
         {
-            Configuration myClass = null;
-            myClass = _xs.Deserialize(new StringReader(configSection.OuterXml)) as Configuration;
-            return myClass;
+            return _xs.Deserialize(new StringReader(configSection.OuterXml)) as Configuration;
         }
 
 

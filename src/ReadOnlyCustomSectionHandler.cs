@@ -14,11 +14,9 @@ namespace Shabdik
 
         public object Create(object parent, object configContext, XmlNode configSection)
         {
-            Configuration myClass = null;
             // Unlike the writable handler this uses InnerXml, so the Configuration element must be
             // nested inside the section element.
-            myClass = _xs.Deserialize(new StringReader(configSection.InnerXml)) as Configuration;
-            return myClass;
+            return _xs.Deserialize(new StringReader(configSection.InnerXml)) as Configuration;
         }
     }
 }
