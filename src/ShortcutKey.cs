@@ -9,7 +9,7 @@ namespace Shabdik
 	{
 		private byte _modifiers=0;
 		private int _keyValue=0;
-		private Keys _keyCode=(Keys)0;
+		private Keys _keyCode=Keys.None;
 
 		private void Init(Keys keyCode, int keyValue, byte modifiers)
 		{
@@ -32,17 +32,16 @@ namespace Shabdik
 		public ShortcutKey(KeyEventArgs e)
 		{
 			byte flag = 0;
-			// 4, 16 and 1 match KH_CTRL_PRESSED, KH_SHIFT_PRESSED and KH_ALT_PRESSED; e.g.
-			// Ctrl+Shift gives 20.
-			flag = e.Control   ? (byte)4:(byte)0;
-			flag = (byte)(flag | (e.Shift     ? 16:0));
-			flag = (byte)(flag | (e.Alt       ? 1:0));			
+			// e.g. Ctrl+Shift gives 20.
+			flag = e.Control   ? (byte)KB_MODIFIER.KH_CTRL_PRESSED:(byte)0;
+			flag = (byte)(flag | (e.Shift     ? (int)KB_MODIFIER.KH_SHIFT_PRESSED:0));
+			flag = (byte)(flag | (e.Alt       ? (int)KB_MODIFIER.KH_ALT_PRESSED:0));			
 			Init(e.KeyCode, e.KeyValue, flag);
 		}
 	
 		private void Reset()
 		{
-			_keyCode =(Keys)0;
+			_keyCode =Keys.None;
 			_keyValue=0;
 			_modifiers=0;
 		}
@@ -89,7 +88,7 @@ namespace Shabdik
 					return false;
 			}
 			// Shift alone is not enough: Shift+A is rejected, Ctrl+A and F5 are accepted.
-			if((keyCode >= Keys.F1 && keyCode <= Keys. F12) || IsAltPressed(modifiers) || IsCtlPressed(modifiers))
+			if((keyCode >= Keys.F1 && keyCode <= Keys.F12) || IsAltPressed(modifiers) || IsCtlPressed(modifiers))
 			{
 				return true;
 			}
