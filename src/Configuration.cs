@@ -146,10 +146,6 @@ namespace Shabdik
         }
         #endregion
          #region Advance settings.
-        /// <summary>
-        /// These fields sit inside the Accessors region but still serialize, since only the public
-        /// properties matter to XmlSerializer.
-        /// </summary>
         private bool _enableVowelSkip = true;
         private bool _enableConsonantSkip = true;
 
@@ -166,9 +162,6 @@ namespace Shabdik
         }
         #endregion
         #endregion
-		/// <summary>
-		/// Setter before getter makes no difference to serialization.
-		/// </summary>
 		public int LastWindowX
 		{
 			set { _lastWindowX = value;}
